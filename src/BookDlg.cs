@@ -83,7 +83,10 @@ namespace VELVETIX
             // Fill clears and reloads the table, which resets scrolling. The first visible row is
             // saved before the refill and restored after it.
             int firstPos = 帳簿DataGridView.FirstDisplayedScrollingRowIndex;
+            // Under Mono the grid's new row must be off while the rows arrive, or it adds a row of its own.
+            this.帳簿DataGridView.AllowUserToAddRows = false;
             this.帳簿TableAdapter.Fill(this.町内会計DataSet.帳簿);
+            this.帳簿DataGridView.AllowUserToAddRows = true;
             this.帳簿DataGridView.FirstDisplayedScrollingRowIndex = firstPos;
         }
 
@@ -92,7 +95,9 @@ namespace VELVETIX
         {
             this.歳入項目TableAdapter.FillByBook(this.町内会計DataSet.歳入項目);
             this.歳出項目TableAdapter.FillByBook(this.町内会計DataSet.歳出項目);
+            this.帳簿DataGridView.AllowUserToAddRows = false;
             this.帳簿TableAdapter.Fill(this.町内会計DataSet.帳簿);
+            this.帳簿DataGridView.AllowUserToAddRows = true;
             // Keeps the designer's date style so the western format can be restored after the era
             // display is turned off.
             this.m_DataGridViewCellStyle = this.帳簿DataGridView.Columns["txtDate"].DefaultCellStyle;
