@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -53,6 +55,36 @@ namespace VELVETIX.Tests
                 form.Dispose();
             }
             Directory.Delete(Folder, true);
+        }
+
+        /// <summary>
+        /// Runs the action and answers each modal window that it opens (a message box or a
+        /// preview) with the given result; returns each window's caption and message.
+        /// </summary>
+        public static List<string> Answer(Action action, DialogResult answer = DialogResult.OK)
+        {
+            var seen = new List<string>();
+            var known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !known.Contains(f) && f.Visible && f.Modal).ToList())
+                {
+                    FieldInfo message = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    seen.Add(form.Text + ": " + message?.GetValue(form));
+                    form.DialogResult = answer;
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return seen;
         }
 
         /// <summary>Reads a private field of a form.</summary>
