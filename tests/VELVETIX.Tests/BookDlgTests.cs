@@ -44,5 +44,46 @@ namespace VELVETIX.Tests
                 Assert.Equal("文具店", grid.Rows[2].Cells["txtCompany"].Value);
             }
         }
+
+        [Theory]
+        [InlineData("NULL, 2, 7", "日付エラー: 日付を半角文字でyyyy/mm/ddの形式で入力してください。")]
+        [InlineData("'2027-04-01 00:00:00', 2, 7", "日付入力の確認: 日付が今年度と違います。\nよろしいですか？")]
+        [InlineData("'2026-05-01 00:00:00', 2, 2", "勘定科目エラー: 貸方科目または借方科目が不正です。")]
+        public void InputCheckRefusesBadEntry(string dateDebitCredit, string message)
+        {
+            using (new TestDb(TestDb.Sample + Entries + ", (" + dateDebitCredit + ", 100, '', '')"))
+            {
+                BookDlg dlg = Open();
+                bool ok = true;
+                Assert.Equal(new[] { message }, TestDb.Answer(() => ok = (bool)TestDb.Call(dlg, "IsInputOK"), DialogResult.No));
+                Assert.False(ok);
+            }
+        }
+
+        [Fact]
+        public void SearchFindsTextAndThenNoMore()
+        {
+            using (new TestDb(TestDb.Sample + Entries))
+            {
+                BookDlg dlg = Open();
+                TestDb.Field<ToolStripTextBox>(dlg, "toolStripTextBoxFind").Text = "郵便";
+                Assert.Empty(TestDb.Answer(TestDb.Field<ToolStripButton>(dlg, "toolStripButtonFind").PerformClick));
+                Assert.Equal(1, TestDb.Field<BindingSource>(dlg, "帳簿BindingSource").Position);
+                Assert.True(TestDb.Field<DataGridView>(dlg, "帳簿DataGridView")[5, 1].Selected);
+                Assert.Equal(new[] { "検索結果: 次の指定されたテキストはこれ以上見つかりませんでした。\n\n郵便" },
+                    TestDb.Answer(TestDb.Field<ToolStripButton>(dlg, "toolStripButtonNext").PerformClick));
+            }
+        }
+
+        [Fact]
+        public void FillByAccYearTakesFromAndLeavesTo()
+        {
+            using (new TestDb(TestDb.Sample + Entries))
+            {
+                var table = new 町内会計DataSet.帳簿DataTable();
+                new VELVETIX.町内会計DataSetTableAdapters.帳簿TableAdapter().FillByAccYear(table, new DateTime(2026, 4, 10), new DateTime(2026, 6, 15));
+                Assert.Equal(new[] { "一班" }, table.Rows.Cast<町内会計DataSet.帳簿Row>().Select(r => r.取引先名));
+            }
+        }
     }
 }
