@@ -85,5 +85,46 @@ namespace VELVETIX.Tests
                 Assert.Equal(new[] { "一班" }, table.Rows.Cast<町内会計DataSet.帳簿Row>().Select(r => r.取引先名));
             }
         }
+
+        [Fact]
+        public void PreviewPrintsFortyLinesAPageOfAllOrSelectedRows()
+        {
+            using (var db = new TestDb())
+            {
+                db.Execute(string.Concat(Enumerable.Range(1, 45).Select(i =>
+                    "INSERT INTO 帳簿 (日付, 借方科目ID, 貸方科目ID, 金額) VALUES ('2026-05-01 00:00:00', 2, 7, " + i + ");")));
+                BookDlg dlg = Open();
+                int pages = 0;
+                var document = TestDb.Field<System.Drawing.Printing.PrintDocument>(dlg, "printDocument");
+                document.BeginPrint += (s, e) => pages = 0;
+                document.PrintPage += (s, e) => pages++;
+                ToolStripButton print = TestDb.Field<ToolStripButton>(dlg, "toolStripButtonPrint");
+                DataGridView grid = TestDb.Field<DataGridView>(dlg, "帳簿DataGridView");
+
+                grid.ClearSelection();
+                Assert.Single(TestDb.Answer(print.PerformClick));
+                Assert.Equal(2, pages);
+
+                grid.Rows[3].Selected = true;
+                grid.Rows[44].Selected = true;
+                Assert.Equal("印刷範囲の指定: 選択した範囲を印刷しますか？", TestDb.Answer(print.PerformClick, DialogResult.Yes)[0]);
+                Assert.Equal(1, pages);
+            }
+        }
+
+        [Fact]
+        public void EraDisplayIsRememberedOnOk()
+        {
+            using (new TestDb(TestDb.Sample + Entries))
+            {
+                BookDlg dlg = Open();
+                TestDb.Field<CheckBox>(dlg, "checkJpCalender").Checked = true;
+                TestDb.Field<Button>(dlg, "okButtun").PerformClick();
+
+                DataGridView grid = TestDb.Field<DataGridView>(Open(), "帳簿DataGridView");
+                Assert.Equal("08-04-10", grid[1, 0].FormattedValue);
+                Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree("SOFTWARE\\ZendeTec\\VELVETIX");
+            }
+        }
     }
 }
