@@ -275,6 +275,7 @@ namespace VELVETIX
             this.帳簿DataGridView.TabIndex = 1;
             this.帳簿DataGridView.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.帳簿DataGridView_DataError);
             this.帳簿DataGridView.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.帳簿DataGridView_CellEnter);
+            this.帳簿DataGridView.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.帳簿DataGridView_CellFormatting);
             // 
             // txtID
             // 

@@ -282,8 +282,36 @@ namespace VELVETIX
         // データグリッドエラー処理
         private void 帳簿DataGridView_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
+            // Mono's combo-box cell cannot turn the chosen name back into the item's ID, so the
+            // chosen item's ID is written to the cell instead.
+            ComboBox combo = this.帳簿DataGridView.EditingControl as ComboBox;
+            if (combo != null)
+            {
+                if (combo.SelectedValue != null)
+                {
+                    this.帳簿DataGridView[e.ColumnIndex, e.RowIndex].Value = combo.SelectedValue;
+                }
+                this.帳簿DataGridView.CancelEdit();
+                return;
+            }
             string strMSg = e.Exception.Message;
             MessageBox.Show(strMSg);
+        }
+
+        // Mono's combo-box cell shows the item's ID: the item's name is shown instead.
+        private void 帳簿DataGridView_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            DataGridViewComboBoxColumn column = this.帳簿DataGridView.Columns[e.ColumnIndex] as DataGridViewComboBoxColumn;
+            if (column != null && e.Value is int)
+            {
+                BindingSource items = (BindingSource)column.DataSource;
+                int index = items.Find(column.ValueMember, e.Value);
+                if (index >= 0)
+                {
+                    e.Value = ((DataRowView)items[index])[column.DisplayMember];
+                    e.FormattingApplied = true;
+                }
+            }
         }
 
         // 帳簿ダイヤログ終了のチェック

@@ -29,19 +29,25 @@ namespace VELVETIX.Tests
                 BindingSource entries = TestDb.Field<BindingSource>(dlg, "帳簿BindingSource");
                 var row = (DataRowView)entries[entries.Count - 1];
                 row["日付"] = new DateTime(2026, 7, 1);
-                row["借方科目ID"] = 8;
-                row["貸方科目ID"] = 2;
                 row["金額"] = 1200m;
                 row["取引先名"] = "文具店";
                 row.EndEdit();
                 Application.DoEvents();
+                DataGridView grid = TestDb.Field<DataGridView>(dlg, "帳簿DataGridView");
+                foreach (var choice in new[] { Tuple.Create("cmbIncome", 8), Tuple.Create("cmbOutgo", 2) })
+                {
+                    grid.CurrentCell = grid[choice.Item1, 2];
+                    grid.BeginEdit(false);
+                    ((ComboBox)grid.EditingControl).SelectedValue = choice.Item2;
+                    Assert.Empty(TestDb.Answer(() => grid.EndEdit()));
+                }
                 Assert.Empty(TestDb.Answer(TestDb.Field<ToolStripButton>(dlg, "帳簿BindingNavigatorSaveItem").PerformClick));
                 dlg.Close();
 
                 Assert.Equal(1200m, Convert.ToDecimal(db.Scalar("SELECT 金額 FROM 帳簿 WHERE 取引先名 = '文具店'")));
-                DataGridView grid = TestDb.Field<DataGridView>(Open(), "帳簿DataGridView");
+                grid = TestDb.Field<DataGridView>(Open(), "帳簿DataGridView");
                 Assert.Equal(4, grid.RowCount);
-                Assert.Equal("文具店", grid.Rows[2].Cells["txtCompany"].Value);
+                Assert.Equal(new object[] { "2026/07/01", "消耗品費", "現金", "文具店" }, new[] { 1, 2, 3, 5 }.Select(c => grid[c, 2].FormattedValue));
             }
         }
 
