@@ -495,7 +495,8 @@ namespace VELVETIX
                     DataGridViewCell cell = dr.Cells[0];
                     string householdName = (string)cell.FormattedValue;
                     cell = dr.Cells[10];
-                    string sGroupName = (string)cell.FormattedValue;
+                    // Under Mono the combo box cell formats as the ID, so the block name is looked up.
+                    string sGroupName = (string)this.町内会計DataSet.班.Select("ID = " + cell.Value)[0]["班名"];
                     cell = dr.Cells[5];
                     bool bSpecialPrice = (bool)cell.FormattedValue;
                     int nSpecialPrice = 0;
@@ -820,7 +821,7 @@ namespace VELVETIX
                 y_pos_line = y_pos_line + LINE_HEIGHT;
                 DrawSolidLine(g,NOmm,y_pos_line,RIGHTmm,y_pos_line,1);
                 // 1ページ分印刷
-                if (nOutCnt >= LIST_LINES)
+                if (nOutCnt >= LIST_LINES - 1)
                 {
                     this.g_nHouseHoldListCnt++;
                     // Reports more pages only if rows remain after the one just drawn.
