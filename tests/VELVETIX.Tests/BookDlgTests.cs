@@ -100,21 +100,26 @@ namespace VELVETIX.Tests
                 db.Execute(string.Concat(Enumerable.Range(1, 45).Select(i =>
                     "INSERT INTO 帳簿 (日付, 借方科目ID, 貸方科目ID, 金額) VALUES ('2026-05-01 00:00:00', 2, 7, " + i + ");")));
                 BookDlg dlg = Open();
-                int pages = 0;
                 var document = TestDb.Field<System.Drawing.Printing.PrintDocument>(dlg, "printDocument");
-                document.BeginPrint += (s, e) => pages = 0;
-                document.PrintPage += (s, e) => pages++;
+                Func<int> pages = () =>
+                {
+                    var controller = new System.Drawing.Printing.PreviewPrintController();
+                    document.PrintController = controller;
+                    dlg.g_nPrintPage = 0;
+                    document.Print();
+                    return controller.GetPreviewPageInfo().Length;
+                };
                 ToolStripButton print = TestDb.Field<ToolStripButton>(dlg, "toolStripButtonPrint");
                 DataGridView grid = TestDb.Field<DataGridView>(dlg, "帳簿DataGridView");
 
                 grid.ClearSelection();
                 Assert.Single(TestDb.Answer(print.PerformClick));
-                Assert.Equal(2, pages);
+                Assert.Equal(2, pages());
 
                 grid.Rows[3].Selected = true;
                 grid.Rows[44].Selected = true;
                 Assert.Equal("印刷範囲の指定: 選択した範囲を印刷しますか？", TestDb.Answer(print.PerformClick, DialogResult.Yes)[0]);
-                Assert.Equal(1, pages);
+                Assert.Equal(1, pages());
             }
         }
 
