@@ -100,7 +100,13 @@ namespace VELVETIX
             this.帳簿DataGridView.AllowUserToAddRows = true;
             // Mono's DataView reports a new entry as added once more when it is committed, and Mono's grid
             // then shows an extra empty row: the rows are rebuilt from the list when that happens.
-            this.帳簿BindingSource.ListChanged += (s, args) => { if (帳簿DataGridView.RowCount > 帳簿BindingSource.Count + 1) BeginInvoke((Action)(() => 帳簿BindingSource.ResetBindings(false))); };
+            this.帳簿BindingSource.ListChanged += (s, args) =>
+            {
+                if (帳簿DataGridView.RowCount > 帳簿BindingSource.Count + 1)
+                {
+                    BeginInvoke((Action)(() => 帳簿BindingSource.ResetBindings(false)));
+                }
+            };
             // Keeps the designer's date style so the western format can be restored after the era
             // display is turned off.
             this.m_DataGridViewCellStyle = this.帳簿DataGridView.Columns["txtDate"].DefaultCellStyle;
