@@ -26,24 +26,22 @@ namespace VELVETIX.Tests
 
         public void Execute(string sql)
         {
-            using (var connection = new SqliteConnection("Data Source=" + Path.Combine(Folder, "町内会計.mdb")))
-            {
-                connection.Open();
-                using (var command = new SqliteCommand(sql, connection))
-                {
-                    command.ExecuteNonQuery();
-                }
-            }
+            Run(sql, command => command.ExecuteNonQuery());
         }
 
         public object Scalar(string sql)
+        {
+            return Run(sql, command => command.ExecuteScalar());
+        }
+
+        private T Run<T>(string sql, Func<SqliteCommand, T> execute)
         {
             using (var connection = new SqliteConnection("Data Source=" + Path.Combine(Folder, "町内会計.mdb")))
             {
                 connection.Open();
                 using (var command = new SqliteCommand(sql, connection))
                 {
-                    return command.ExecuteScalar();
+                    return execute(command);
                 }
             }
         }
