@@ -64,19 +64,22 @@ namespace VELVETIX
             g_PrintPositon[6] = NOTEmm;
             g_PrintPositon[7] = RIGHTmm;
             m_DataGridViewCellStyle = new DataGridViewCellStyle();
+            // Mono's toolbar sizes the search box to its text: the designed width is kept as its least.
+            toolStripTextBoxFind.TextBox.MinimumSize = new Size(100, 0);
         }
 
         // データを保存
         private void 帳簿BindingNavigatorSaveItem_Click(object sender, EventArgs e)
         {
 
+            // The grid's EndEdit commits the cell being edited (Mono's Validate does not), so the
+            // check sees it; the binding source's EndEdit pushes it into the DataSet for UpdateAll.
+            帳簿DataGridView.EndEdit();
             if (!IsInputOK())
             {
                 return;
             }
 
-            // Validate commits the cell being edited and EndEdit pushes it into the DataSet. Only
-            // then does UpdateAll see it.
             this.Validate();
             帳簿BindingSource.EndEdit();
             tableAdapterManager.UpdateAll(this.町内会計DataSet);
@@ -107,6 +110,12 @@ namespace VELVETIX
                     BeginInvoke((Action)(() => 帳簿BindingSource.ResetBindings(false)));
                 }
             };
+            // Mono's grid adds two empty entries of its own when its new row (*) is entered, by Enter
+            // or a click: they are taken back again, and entries are added with 新規追加.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                this.帳簿DataGridView.UserAddedRow += (s, args) => BeginInvoke((Action)(() => 帳簿BindingSource.RemoveAt(帳簿BindingSource.Count - 1)));
+            }
             // Keeps the designer's date style so the western format can be restored after the era
             // display is turned off.
             this.m_DataGridViewCellStyle = this.帳簿DataGridView.Columns["txtDate"].DefaultCellStyle;
@@ -141,6 +150,7 @@ namespace VELVETIX
         // ＯＫボタン
         private void okButtun_Click(object sender, EventArgs e)
         {
+            帳簿DataGridView.EndEdit();
             if (!IsInputOK())
             {
                 return;
@@ -941,6 +951,8 @@ namespace VELVETIX
                 m_DataGridViewCellStyle.Format = "yyyy/MM/dd";
                 this.帳簿DataGridView.Columns["txtDate"].DefaultCellStyle = m_DataGridViewCellStyle;
             }
+            // Mono's grid does not redraw when a column's style changes.
+            this.帳簿DataGridView.Invalidate();
         }
     }
 }

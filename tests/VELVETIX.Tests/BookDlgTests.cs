@@ -41,10 +41,15 @@ namespace VELVETIX.Tests
                     ((ComboBox)grid.EditingControl).SelectedValue = choice.Item2;
                     Assert.Empty(TestDb.Answer(() => grid.EndEdit()));
                 }
+                // 保存 is pressed while the last typed cell is still being edited.
+                grid.CurrentCell = grid["txtContents", 2];
+                grid.BeginEdit(false);
+                grid.EditingControl.Text = "ノート";
                 Assert.Empty(TestDb.Answer(TestDb.Field<ToolStripButton>(dlg, "帳簿BindingNavigatorSaveItem").PerformClick));
+                Assert.Equal(4, grid.RowCount);
                 dlg.Close();
 
-                Assert.Equal(1200m, Convert.ToDecimal(db.Scalar("SELECT 金額 FROM 帳簿 WHERE 取引先名 = '文具店'")));
+                Assert.Equal("ノート", db.Scalar("SELECT 内容 FROM 帳簿 WHERE 取引先名 = '文具店' AND 金額 = 1200"));
                 grid = TestDb.Field<DataGridView>(Open(), "帳簿DataGridView");
                 Assert.Equal(4, grid.RowCount);
                 Assert.Equal(new object[] { "2026/07/01", "消耗品費", "現金", "文具店" }, new[] { 1, 2, 3, 5 }.Select(c => grid[c, 2].FormattedValue));
