@@ -110,12 +110,6 @@ namespace VELVETIX
                     BeginInvoke((Action)(() => 帳簿BindingSource.ResetBindings(false)));
                 }
             };
-            // Mono's grid adds two empty entries of its own when its new row (*) is entered, by Enter
-            // or a click: they are taken back again, and entries are added with 新規追加.
-            if (Type.GetType("Mono.Runtime") != null)
-            {
-                this.帳簿DataGridView.UserAddedRow += (s, args) => BeginInvoke((Action)(() => 帳簿BindingSource.RemoveAt(帳簿BindingSource.Count - 1)));
-            }
             // Keeps the designer's date style so the western format can be restored after the era
             // display is turned off.
             this.m_DataGridViewCellStyle = this.帳簿DataGridView.Columns["txtDate"].DefaultCellStyle;
@@ -328,6 +322,19 @@ namespace VELVETIX
                     e.FormattingApplied = true;
                 }
             }
+        }
+
+        // Enter in the last entry moves into the grid's own new row (*), where Mono's grid adds empty
+        // entries of its own: under Mono it only commits the cell there, and entries are added with 新規追加.
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData == Keys.Enter && Type.GetType("Mono.Runtime") != null && this.帳簿DataGridView.ContainsFocus
+                && this.帳簿DataGridView.CurrentCellAddress.Y == this.帳簿DataGridView.NewRowIndex - 1)
+            {
+                this.帳簿DataGridView.EndEdit();
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         // 帳簿ダイヤログ終了のチェック
