@@ -393,7 +393,10 @@ namespace VELVETIX
             int width = (int)(dWmm / 25.4 * 96 + 0.5);
             int height = (int)(dHmm / 25.4 * 96 + 0.5);
 
-            g.DrawRectangle(new Pen(Color.Black, nPenWidth), x, y, width, height);
+            using (Pen pen = new Pen(Color.Black, nPenWidth))
+            {
+                g.DrawRectangle(pen, x, y, width, height);
+            }
         }
 
         // 実線ラインの描画
@@ -404,7 +407,10 @@ namespace VELVETIX
             int x2 = (int)(dWmm / 25.4 * 96 + 0.5);
             int y2 = (int)(dHmm / 25.4 * 96 + 0.5);
 
-            g.DrawLine(new Pen(Color.Black, nPenWidth), x1, y1, x2, y2);
+            using (Pen pen = new Pen(Color.Black, nPenWidth))
+            {
+                g.DrawLine(pen, x1, y1, x2, y2);
+            }
         }
 
         // 線区切りのラインの描画
@@ -419,6 +425,7 @@ namespace VELVETIX
             Pen pen = new Pen(Color.Black, 1); ;
             pen.DashPattern = dashValues;
             g.DrawLine(pen, x1, y1, x2, y2);
+            pen.Dispose();
         }
 
         // 文字列の描画
@@ -427,7 +434,10 @@ namespace VELVETIX
             int x = (int)(dXmm / 25.4 * 96 + 0.5);
             int y = (int)(dYmm / 25.4 * 96 + 0.5);
 
-            g.DrawString(str, new Font("MS Pゴシック", (float)nPoint), Brushes.Black, x, y);
+            using (Font font = new Font("MS Pゴシック", (float)nPoint))
+            {
+                g.DrawString(str, font, Brushes.Black, x, y);
+            }
         }
 
         // 文字列の描画
@@ -436,7 +446,10 @@ namespace VELVETIX
             int x = (int)(dXmm / 25.4 * 96 + 0.5);
             int y = (int)(dYmm / 25.4 * 96 + 0.5);
 
-            g.DrawString(str, new Font("MS Pゴシック", (float)nPoint, System.Drawing.FontStyle.Bold), Brushes.Black, x, y);
+            using (Font font = new Font("MS Pゴシック", (float)nPoint, System.Drawing.FontStyle.Bold))
+            {
+                g.DrawString(str, font, Brushes.Black, x, y);
+            }
         }
 
         // 罫線の出力
@@ -458,7 +471,7 @@ namespace VELVETIX
             DrawSolidLine(g, RIGHTmm, 15, RIGHTmm, 20, 2);
 
             int column = this.帳簿DataGridView.ColumnCount;
-            int row = this.帳簿DataGridView.RowCount;
+            int row = this.帳簿DataGridView.RowCount - 1;
             // Rows on this page are a full MAX_LINE except on the last page. For example, 95 rows
             // on page 2 (zero-based) give 95 - 80 = 15.
             if (row < (pageCur + 1) * MAX_LINE)
@@ -589,6 +602,7 @@ namespace VELVETIX
             pageCur++;
             pageMax++;
             str = "page" + pageCur + "/" + pageMax;
+            font.Dispose();
             font = new Font("MS Pゴシック", 9);
             Size wk_size = TextRenderer.MeasureText(g, str, font);
             // Right-aligns the page number at RIGHTmm by subtracting its measured width.
@@ -598,12 +612,14 @@ namespace VELVETIX
 
             // 帳簿出力
             str = "帳簿";
+            font.Dispose();
             font = new Font("MS Pゴシック", 12);
             wk_size = TextRenderer.MeasureText(g, str, font);
             x = IDmm;
             // Places the title just above the sheet: its height plus a 1 mm gap above TOP_SHEET.
             y = TOP_SHEET - (int)DotTomm(wk_size.Height) - 1;
             DrawStringBold(g, x, y, 12, str);
+            font.Dispose();
         }
 
         // データ印刷
@@ -612,7 +628,7 @@ namespace VELVETIX
             int i, j;
             int row_end;
             int column = this.帳簿DataGridView.ColumnCount;
-            int row = this.帳簿DataGridView.RowCount;
+            int row = this.帳簿DataGridView.RowCount - 1;
             if (row < (pageCur + 1) * MAX_LINE)
             {
                 row_end = row - pageCur * MAX_LINE;
@@ -649,6 +665,7 @@ namespace VELVETIX
                     }
                 }
             }
+            font.Dispose();
             return row_end;
         }
 
@@ -723,6 +740,7 @@ namespace VELVETIX
                 rowTotal++;
                 i++;
             }
+            font.Dispose();
             return firstRow;
         }
 
@@ -781,11 +799,11 @@ namespace VELVETIX
             }
             else
             {
-                if(帳簿DataGridView.RowCount%MAX_LINE!=0){
-                    g_nPrintMaxPage = (帳簿DataGridView.RowCount / MAX_LINE);
+                if((帳簿DataGridView.RowCount - 1)%MAX_LINE!=0){
+                    g_nPrintMaxPage = ((帳簿DataGridView.RowCount - 1) / MAX_LINE);
                 }
                 else{
-                    g_nPrintMaxPage = (帳簿DataGridView.RowCount/MAX_LINE)-1;
+                    g_nPrintMaxPage = ((帳簿DataGridView.RowCount - 1)/MAX_LINE)-1;
                 }
             }
 

@@ -161,7 +161,7 @@ namespace VELVETIX
                 }
             }
             // After this loop kamokuID holds the ID of the last row, which is the grand-total row
-            // added last during load, and total sums every row before it is overwritten.
+            // when the load added one, and total sums every row before it is overwritten.
             imax = this.町内会計DataSet.決算歳入.Count;
             decimal total = 0;
             int kamokuID = 0;
@@ -173,7 +173,8 @@ namespace VELVETIX
                 total += cRow.決算額;
             }
             int rowidx = this.決算歳入BindingSource.Find("科目ID", kamokuID);
-            if (rowidx >= 0)
+            町内会計DataSet.歳入項目Row cTotalRow = GetIncomItemRow(kamokuID);
+            if (rowidx >= 0 && cTotalRow != null && cTotalRow.集計項番 == 0 && cTotalRow.勘定項番 == 0)
             {
                 this.町内会計DataSet.決算歳入.Rows[rowidx].SetField(4, total);
             }

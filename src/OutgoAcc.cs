@@ -181,7 +181,7 @@ namespace VELVETIX
             code = 0;
 
             // After this loop, code holds the ID of the last row, which is the grand total row
-            // added last in Outgo_Load, and total is the sum of every row.
+            // when Outgo_Load added one, and total is the sum of every row.
             for (i = 0; i < count; i++)
             {
                 orow = (町内会計DataSet.決算歳出Row)this.町内会計DataSet.決算歳出.Rows[i];
@@ -192,7 +192,8 @@ namespace VELVETIX
             int index;
 
             index = this.決算歳出BindingSource.Find("科目ID", code);
-            if (index >= 0)
+            町内会計DataSet.歳出項目Row totalrow = this.GetOutogotemRow(code);
+            if (index >= 0 && totalrow != null && totalrow.集計項番 == 0 && totalrow.勘定項番 == 0)
             {
                 this.町内会計DataSet.決算歳出.Rows[index].SetField<decimal>(4, total);
             }

@@ -63,14 +63,18 @@ namespace VELVETIX
 
             int i;
             int nRowCount = 班DataGridView.RowCount;
-            // Finds the selected block row. If none is selected, i ends at RowCount, and the
-            // Rows[i] access below then has no matching row.
+            // Finds the selected block row. If none is selected, i ends at RowCount and no filter
+            // is set.
             for (i = 0; i < nRowCount; i++)
             {
                 if (班DataGridView.Rows[i].Selected)
                 {
                     break;
                 }
+            }
+            if (i == nRowCount)
+            {
+                return;
             }
 
             DataGridViewRow dr = 班DataGridView.Rows[i];
@@ -264,7 +268,10 @@ namespace VELVETIX
             int w = (int)(dWmm/ 25.4 * 96 + 0.5);
             int h = (int)(dHmm/ 25.4 * 96 + 0.5);
 
-            g.DrawRectangle(new Pen(Color.Black,nPenWidth),x,y,w,h);
+            using (Pen pen = new Pen(Color.Black, nPenWidth))
+            {
+                g.DrawRectangle(pen,x,y,w,h);
+            }
             return;
         }
 
@@ -285,7 +292,10 @@ namespace VELVETIX
             int w = (int)(dWmm / 25.4 * 96 + 0.5);
             int h = (int)(dHmm / 25.4 * 96 + 0.5);
 
-            g.DrawLine(new Pen(Color.Black, nPenWidth), x, y, w, h);
+            using (Pen pen = new Pen(Color.Black, nPenWidth))
+            {
+                g.DrawLine(pen, x, y, w, h);
+            }
             return;
         }
         /// <summary>
@@ -313,6 +323,7 @@ namespace VELVETIX
             dp.DashPattern = dashPattern;
 
             g.DrawLine(dp, x, y, w, h);
+            dp.Dispose();
             return;
         }
 
@@ -329,7 +340,10 @@ namespace VELVETIX
             int x = (int)(dXmm / 25.4 * 96 + 0.5);
             int y = (int)(dYmm / 25.4 * 96 + 0.5);
 
-            g.DrawString(str, new Font("MS Pゴシック", nPoint),Brushes.Black,x,y);
+            using (Font font = new Font("MS Pゴシック", nPoint))
+            {
+                g.DrawString(str, font,Brushes.Black,x,y);
+            }
         }
         /// <summary>
         /// 左の納付書を印刷
@@ -690,12 +704,17 @@ namespace VELVETIX
                 }
             }
 
-            DataGridViewRow dr = 班DataGridView.Rows[i];
-            DataGridViewCell cell;
-            cell = dr.Cells[0];
-            string buf = (string)cell.FormattedValue;        // 班名
-            cell = dr.Cells[1];
-            string buf2 = (string)cell.FormattedValue;  // 班長
+            string buf = "";        // 班名
+            string buf2 = "";  // 班長
+            if (i < nRowCount)
+            {
+                DataGridViewRow dr = 班DataGridView.Rows[i];
+                DataGridViewCell cell;
+                cell = dr.Cells[0];
+                buf = (string)cell.FormattedValue;
+                cell = dr.Cells[1];
+                buf2 = (string)cell.FormattedValue;
+            }
 
             DrawString(g, LEFT_GROUP, TOP_GROUP, TOP_GROUP, buf + "　　班長： " + buf2);
 
@@ -792,7 +811,11 @@ namespace VELVETIX
                 {
                     str = "";
                 }
-                Size textsize = TextRenderer.MeasureText(str, new Font("MS Pゴシック", 10));
+                Size textsize;
+                using (Font font = new Font("MS Pゴシック", 10))
+                {
+                    textsize = TextRenderer.MeasureText(str, font);
+                }
                 // Right-aligns the fee against x = 130 mm. MeasureText returns pixels, which are
                 // converted to mm at 96 dpi. For example, a 48 px wide string is 12.7 mm, so it
                 // starts at about 117.3 mm.

@@ -95,6 +95,16 @@ namespace VELVETIX.Tests
         }
 
         [Fact]
+        public void OpensWithNoBlocks()
+        {
+            using (new TestDb("INSERT INTO 会計年度 (会計年度, 開始月) VALUES (38, 4);"))
+            using (var dlg = new PrintBillDlg())
+            {
+                Assert.Equal(new[] { "町会費納入書印刷: " }, TestDb.Answer(() => dlg.ShowDialog()));
+            }
+        }
+
+        [Fact]
         public void PrintRefusesAFeeThatIsNotANumber()
         {
             using (new TestDb())

@@ -43,6 +43,24 @@ INSERT INTO 決算歳出 (科目ID, 科目名, 予算額, 決算額, 比較) VAL
             }
         }
 
+        [Theory]
+        [InlineData(typeof(IncomeAcc), "決算歳入", "歳入項目", "預金利息 10000 500 -9500")]
+        [InlineData(typeof(OutgoAcc), "決算歳出", "歳出項目", "祭礼費 80000 40000 -40000")]
+        public void WithoutAGrandTotalItemTheLastRowKeepsItsAmount(Type formType, string table, string items, string last)
+        {
+            using (var db = new TestDb())
+            {
+                db.Execute(Ledger + "DELETE FROM " + items + " WHERE ID = 1;");
+                using (var form = (Form)Activator.CreateInstance(formType))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    DataRow row = TestDb.Field<町内会計DataSet>(form, "町内会計DataSet").Tables[table].Rows.Cast<DataRow>().Last();
+                    Assert.Equal(last, Line(row["科目名"], row["予算額"], row["決算額"], row["比較"]));
+                }
+            }
+        }
+
         private static string Line(params object[] values)
         {
             return string.Format("{0} {1:0} {2:0} {3:0}", values);
