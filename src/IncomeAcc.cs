@@ -127,8 +127,8 @@ namespace VELVETIX
             this.会計年度TableAdapter.Fill(this.町内会計DataSet.会計年度);
             // The stored year number is offset by 1988 to give the calendar year, so a stored 25
             // gives 2013.
-            accYearNo = (int)cfunc.GetAcountYear() + 1988;
-            accMonthNo = (int)cfunc.GetAcountMonth();
+            accYearNo = cfunc.GetAcountYear() + 1988;
+            accMonthNo = cfunc.GetAcountMonth();
             this.会計年度TableAdapter.Dispose();
             // 決算年度の開始日と開始翌日の取得
             // 決算年度の帳簿を取得する
@@ -173,7 +173,7 @@ namespace VELVETIX
                 total += cRow.決算額;
             }
             int rowidx = this.決算歳入BindingSource.Find("科目ID", kamokuID);
-            町内会計DataSet.歳入項目Row cTotalRow = GetIncomItemRow(kamokuID);
+            町内会計DataSet.歳入項目Row cTotalRow = GetIncomeItemRow(kamokuID);
             if (rowidx >= 0 && cTotalRow != null && cTotalRow.集計項番 == 0 && cTotalRow.勘定項番 == 0)
             {
                 this.町内会計DataSet.決算歳入.Rows[rowidx].SetField(4, total);
@@ -183,12 +183,12 @@ namespace VELVETIX
             {
                 町内会計DataSet.決算歳入Row cRow = (町内会計DataSet.決算歳入Row)this.町内会計DataSet.決算歳入.Rows[i];
                 kamokuID = cRow.科目ID;
-                町内会計DataSet.歳入項目Row cITemRow = GetIncomItemRow(kamokuID);
-                if (cITemRow != null)
+                町内会計DataSet.歳入項目Row cItemRow = GetIncomeItemRow(kamokuID);
+                if (cItemRow != null)
                 {
-                    if ((cITemRow.集計項番 != 0) && (cITemRow.勘定項番 == 0))
+                    if ((cItemRow.集計項番 != 0) && (cItemRow.勘定項番 == 0))
                     {
-                        total = GetItemTotal(cITemRow.集計項番);
+                        total = GetItemTotal(cItemRow.集計項番);
                         this.町内会計DataSet.決算歳入.Rows[i].SetField(4, total);
                     }
                 }
@@ -208,7 +208,7 @@ namespace VELVETIX
             for (i = 0; i < imax; i++)
             {
                 町内会計DataSet.決算歳入Row chitelist = (町内会計DataSet.決算歳入Row)this.町内会計DataSet.決算歳入.Rows[i];
-                町内会計DataSet.歳入項目Row cRow = GetIncomItemRow(chitelist.科目ID);
+                町内会計DataSet.歳入項目Row cRow = GetIncomeItemRow(chitelist.科目ID);
                 if (cRow != null)
                 {
                     // Only member rows with a nonzero account number count, so group rows never
@@ -226,7 +226,7 @@ namespace VELVETIX
         /// </summary>
         /// <param name="kamokuID">科目ID</param>
         /// <returns>歳入項目の行（存在しなければnull）</returns>
-        private 町内会計DataSet.歳入項目Row GetIncomItemRow(int kamokuID)
+        private 町内会計DataSet.歳入項目Row GetIncomeItemRow(int kamokuID)
         {
             int rowidx;
             町内会計DataSet.歳入項目Row cRow = null;

@@ -106,8 +106,6 @@ namespace VELVETIX
             CalcThisYear();
             CalcDiff();
 
-            count = this.町内会計DataSet.決算歳出.Count;
-
             this.reportViewer1.RefreshReport();
         }
 
@@ -171,7 +169,7 @@ namespace VELVETIX
                 if (mode == 91 ||
                     mode == 92)
                 {
-                    this.CalcIncomeTableMoney(row.金額, row.借方科目ID);
+                    this.CalcOutgoTableMoney(row.金額, row.借方科目ID);
                 }
             }
 
@@ -192,7 +190,7 @@ namespace VELVETIX
             int index;
 
             index = this.決算歳出BindingSource.Find("科目ID", code);
-            町内会計DataSet.歳出項目Row totalrow = this.GetOutogotemRow(code);
+            町内会計DataSet.歳出項目Row totalrow = this.GetOutgoItemRow(code);
             if (index >= 0 && totalrow != null && totalrow.集計項番 == 0 && totalrow.勘定項番 == 0)
             {
                 this.町内会計DataSet.決算歳出.Rows[index].SetField<decimal>(4, total);
@@ -204,7 +202,7 @@ namespace VELVETIX
                 code = orow.科目ID;
 
                 町内会計DataSet.歳出項目Row outgorow;
-                outgorow = this.GetOutogotemRow(code);
+                outgorow = this.GetOutgoItemRow(code);
                 if (outgorow == null)
                 {
                     continue;
@@ -246,7 +244,7 @@ namespace VELVETIX
                 row = (町内会計DataSet.決算歳出Row)this.町内会計DataSet.決算歳出.Rows[i];
 
                 町内会計DataSet.歳出項目Row titem;
-                titem = this.GetOutogotemRow(row.科目ID);
+                titem = this.GetOutgoItemRow(row.科目ID);
                 if (titem != null)
                 {
                     if (titem.集計項番 == TotalItem &&
@@ -265,7 +263,7 @@ namespace VELVETIX
         /// </summary>
         /// <param name="kamokuID"></param>
         /// <returns></returns>
-        private 町内会計DataSet.歳出項目Row GetOutogotemRow(int kamokuID)
+        private 町内会計DataSet.歳出項目Row GetOutgoItemRow(int kamokuID)
         {
             int index;
             町内会計DataSet.歳出項目Row ret = null;
@@ -281,7 +279,7 @@ namespace VELVETIX
         /// <summary>
         /// Adds one ledger amount to the matching row's 決算額; an ID with no row is ignored.
         /// </summary>
-        private void CalcIncomeTableMoney(decimal price, int kamokuID)
+        private void CalcOutgoTableMoney(decimal price, int kamokuID)
         {
             int index;
             index = this.決算歳出BindingSource.Find("科目ID", kamokuID);
