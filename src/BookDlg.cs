@@ -3,7 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Globalization;                                 // CultureInfo
-using System.Drawing.Printing;                              // PrinDocument
+using System.Drawing.Printing;                              // PrintDocument
 using System.Windows.Forms.VisualStyles;                    // VisualStyleElement
 
 namespace VELVETIX
@@ -34,7 +34,7 @@ namespace VELVETIX
         private const int DATEmm = 40;
         private const int CREDITmm = 60;
         private const int DEBITmm = 100;
-        private const int PREICEmm = 140;
+        private const int PRICEmm = 140;
         private const int COMPANYmm = 162;
         private const int NOTEmm = 222;
         private const int RIGHTmm = 282;
@@ -59,7 +59,7 @@ namespace VELVETIX
             g_PrintPositon[1] = DATEmm;
             g_PrintPositon[2] = CREDITmm;
             g_PrintPositon[3] = DEBITmm;
-            g_PrintPositon[4] = PREICEmm;
+            g_PrintPositon[4] = PRICEmm;
             g_PrintPositon[5] = COMPANYmm;
             g_PrintPositon[6] = NOTEmm;
             g_PrintPositon[7] = RIGHTmm;
@@ -304,8 +304,7 @@ namespace VELVETIX
                 this.帳簿DataGridView.CancelEdit();
                 return;
             }
-            string strMSg = e.Exception.Message;
-            MessageBox.Show(strMSg);
+            MessageBox.Show(e.Exception.Message);
         }
 
         // Mono's combo-box cell shows the item's ID: the item's name is shown instead.
@@ -379,7 +378,7 @@ namespace VELVETIX
         {
             // Assumes 96 units per inch and 25.4 mm per inch. For example, 100 units give about
             // 26.46 mm.
-            double dmm = (double)dot * 25.4 / 96;
+            double dmm = dot * 25.4 / 96;
             return dmm;
         }
 
@@ -422,7 +421,7 @@ namespace VELVETIX
             int y2 = (int)(dHmm / 25.4 * 96 + 0.5);
 
             float[] dashValues = { 2, 2 };
-            Pen pen = new Pen(Color.Black, 1); ;
+            Pen pen = new Pen(Color.Black, 1);
             pen.DashPattern = dashValues;
             g.DrawLine(pen, x1, y1, x2, y2);
             pen.Dispose();
@@ -434,7 +433,7 @@ namespace VELVETIX
             int x = (int)(dXmm / 25.4 * 96 + 0.5);
             int y = (int)(dYmm / 25.4 * 96 + 0.5);
 
-            using (Font font = new Font("MS Pゴシック", (float)nPoint))
+            using (Font font = new Font("MS Pゴシック", nPoint))
             {
                 g.DrawString(str, font, Brushes.Black, x, y);
             }
@@ -446,7 +445,7 @@ namespace VELVETIX
             int x = (int)(dXmm / 25.4 * 96 + 0.5);
             int y = (int)(dYmm / 25.4 * 96 + 0.5);
 
-            using (Font font = new Font("MS Pゴシック", (float)nPoint, System.Drawing.FontStyle.Bold))
+            using (Font font = new Font("MS Pゴシック", nPoint, System.Drawing.FontStyle.Bold))
             {
                 g.DrawString(str, font, Brushes.Black, x, y);
             }
@@ -465,12 +464,11 @@ namespace VELVETIX
 
             // The header band runs from TOP_SHEET (15 mm) to 20 mm, the 5 mm of HEADER_HEIGHTmm.
             // Data rows start at 20 mm.
-            DrawSolidLine(g, IDmm, 15, RIGHTmm, 15, 2);
+            DrawSolidLine(g, IDmm, TOP_SHEET, RIGHTmm, TOP_SHEET, 2);
             DrawSolidLine(g, IDmm, 20, RIGHTmm, 20, 2);
-            DrawSolidLine(g, IDmm, 15, IDmm, 20, 2);
-            DrawSolidLine(g, RIGHTmm, 15, RIGHTmm, 20, 2);
+            DrawSolidLine(g, IDmm, TOP_SHEET, IDmm, 20, 2);
+            DrawSolidLine(g, RIGHTmm, TOP_SHEET, RIGHTmm, 20, 2);
 
-            int column = this.帳簿DataGridView.ColumnCount;
             int row = this.帳簿DataGridView.RowCount - 1;
             // Rows on this page are a full MAX_LINE except on the last page. For example, 95 rows
             // on page 2 (zero-based) give 95 - 80 = 15.
@@ -512,7 +510,7 @@ namespace VELVETIX
             DrawSolidLine(g, left, start, left, end, 1);
             left = DEBITmm;
             DrawSolidLine(g, left, start, left, end, 1);
-            left = PREICEmm;
+            left = PRICEmm;
             DrawSolidLine(g, left, start, left, end, 1);
             left = COMPANYmm;
             DrawSolidLine(g, left, start, left, end, 1);
@@ -531,12 +529,11 @@ namespace VELVETIX
             double end = 0;
             double right = 0;
 
-            DrawSolidLine(g, IDmm, 15, RIGHTmm, 15, 2);
+            DrawSolidLine(g, IDmm, TOP_SHEET, RIGHTmm, TOP_SHEET, 2);
             DrawSolidLine(g, IDmm, 20, RIGHTmm, 20, 2);
-            DrawSolidLine(g, IDmm, 15, IDmm, 20, 2);
-            DrawSolidLine(g, RIGHTmm, 15, RIGHTmm, 20, 2);
+            DrawSolidLine(g, IDmm, TOP_SHEET, IDmm, 20, 2);
+            DrawSolidLine(g, RIGHTmm, TOP_SHEET, RIGHTmm, 20, 2);
 
-            int column = this.帳簿DataGridView.ColumnCount;
             int row = m_nSelectedSize;
             if (row < (pageCur + 1) * MAX_LINE)
             {
@@ -571,7 +568,7 @@ namespace VELVETIX
             DrawSolidLine(g, left, start, left, end, 1);
             left = DEBITmm;
             DrawSolidLine(g, left, start, left, end, 1);
-            left = PREICEmm;
+            left = PRICEmm;
             DrawSolidLine(g, left, start, left, end, 1);
             left = COMPANYmm;
             DrawSolidLine(g, left, start, left, end, 1);
@@ -637,7 +634,7 @@ namespace VELVETIX
             {
                 row_end = MAX_LINE;
             }
-            double x, y;
+            double y;
             string str;
             DataGridViewRow wk_row;
             DataGridViewCell wk_cell;
@@ -672,7 +669,7 @@ namespace VELVETIX
         // ｺﾝﾎﾟ印刷データ印刷
         private int DrawDataSelected(Graphics g, int pageCur)
         {
-            int i, j, k;
+            int i, j;
             int firstRow;
             int row_end;
             int row_count = this.帳簿DataGridView.RowCount;
@@ -688,7 +685,7 @@ namespace VELVETIX
             {
                 firstRow = MAX_LINE;
             }
-            double x, y;
+            double y;
             string str;
             DataGridViewRow wk_row;
             DataGridViewCell wk_cell;
@@ -872,8 +869,7 @@ namespace VELVETIX
         // 検索入力ボックスのエンターキーのチェック
         private void toolStripTextBoxFind_KeyUp(object sender, KeyEventArgs e)
         {
-            // 13 is the Enter key code.
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 Find(0);
             }
@@ -913,8 +909,7 @@ namespace VELVETIX
                             // and the navigator.
                             this.帳簿BindingSource.Position = i;        // 検索項目位置の移動
                             m_nFindPos = i;
-                            row_count = this.帳簿DataGridView.ColumnCount;
-                            for (k = 0; k < row_count; k++)
+                            for (k = 0; k < column_count; k++)
                             {
                                 this.帳簿DataGridView.Rows[i].Cells[k].Selected = false;
                             }
