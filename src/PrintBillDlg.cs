@@ -372,7 +372,7 @@ namespace VELVETIX
             left = BILL_LEFT1mm;
             top = Ymm;
             right = BILL_LEFT1mm + BILL_WIDTHmm;
-            DrawString(g, left + 10, top -6, TOP_GROUP, "町会費納入通知書");
+            DrawString(g, left + 10, top -6, 12, "町会費納入通知書");
             DrawSolidRect(g, left, top, BILL_WIDTHmm, BILL_HIGHTmm, 2);
             // Each block's bottom edge is tracked in top, and each label is drawn at a negative
             // offset from that edge.
@@ -382,25 +382,25 @@ namespace VELVETIX
             DrawString(g, left + 25, top - 8, 10, "No." + bp[index].no);
             DrawString(g,right - 25, top - 8, 10, "平成" + nAcountYear + "年度");
             bottom = top;
-            top = top + BILL_TOP1mm;      // 納入通知書
+            top = top + 20;      // 納入通知書
             DrawSolidLine(g, left, top, right, top, 1);
             DrawSolidLine(g, left + 15, bottom, left + 15, top, 1);
-            DrawString(g, left + 1, top - 12, TOP_GROUP, "納入");
-            DrawString(g, left + BILL_TOP1mm, top - 14, 16, bp[index].HouseholdName);
-            DrawString(g, right - 7, top - 12, TOP_GROUP, "殿");
+            DrawString(g, left + 1, top - 12, 12, "納入");
+            DrawString(g, left + 20, top - 14, 16, bp[index].HouseholdName);
+            DrawString(g, right - 7, top - 12, 12, "殿");
             bottom = top;
             top = top + 15;     // 金額
             DrawSolidLine(g, left, top, right, top, 1);
             DrawSolidLine(g, left + 15, bottom, left + 15,top, 1);
-            DrawString(g, left + 1, top - 8, TOP_GROUP, "一金");
+            DrawString(g, left + 1, top - 8, 12, "一金");
             // The format places digit groups and appends the 円也 suffix.
-            DrawString(g, right - 35, top - 8, TOP_GROUP, "￥" + nPrice.ToString("###,###,###円也"));
+            DrawString(g, right - 35, top - 8, 12, "￥" + nPrice.ToString("###,###,###円也"));
             top += 5;
             DrawString(g, left + 3, top, 10, "上記の通り");
             top += 5;
             DrawString(g, left + 3, top, 10, nMonth + "月" + nDay + "日までに納入してください。");
             top += 5;
-            top +=  BILL_TOP1mm;
+            top +=  20;
             DrawString(g, left + 3,top,10,textBoxPresident.Text);
             DrawString(g, left + 30, top -2, 16, GetOfficerName("会長"));
         }
@@ -424,12 +424,10 @@ namespace VELVETIX
             {
                 nPrice = bp[index].SpecialPrice;
             }
-            int year = Convert.ToInt32(textPrice.Text);
-            int day = Convert.ToInt32(textDay.Text);
             left = BILL_LEFT2mm;
             top = Ymm;
             right = BILL_LEFT2mm + BILL_WIDTHmm;
-            DrawString(g, left + 10, top - 6, TOP_GROUP, "領収証書");
+            DrawString(g, left + 10, top - 6, 12, "領収証書");
             DrawSolidRect(g, left, top, BILL_WIDTHmm, BILL_HIGHTmm, 2);
             top = top + 12;    // 町名　年度
             DrawSolidLine(g, left, top, right, top, 1);
@@ -437,25 +435,25 @@ namespace VELVETIX
             DrawString(g, left + 25, top - 8, 10, "No." + bp[index].no);
             DrawString(g, right - 25, top - 8, 10, "平成" + nAcountYear + "年度");
             bottom = top;
-            top = top + BILL_TOP1mm;      // 納入通知書
+            top = top + 20;      // 納入通知書
             DrawSolidLine(g, left, top, right, top, 1);
             DrawSolidLine(g, left + 15, bottom, left + 15, top, 1);
-            DrawString(g, left + 1, top - 12, TOP_GROUP, "納入");
-            DrawString(g, left + BILL_TOP1mm, top - 14, 16, bp[index].HouseholdName);
-            DrawString(g, right - 7, top - 12, TOP_GROUP, "殿");
+            DrawString(g, left + 1, top - 12, 12, "納入");
+            DrawString(g, left + 20, top - 14, 16, bp[index].HouseholdName);
+            DrawString(g, right - 7, top - 12, 12, "殿");
             bottom = top;
             top = top + 15;     // 金額
             DrawSolidLine(g, left, top, right, top, 1);
             DrawSolidLine(g, left + 15, bottom, left + 15, top, 1);
-            DrawString(g, left + 1, top - 8, TOP_GROUP, "一金");
-            DrawString(g, right - 35, top - 8, TOP_GROUP, "￥" + nPrice.ToString("###,###,###円也"));
+            DrawString(g, left + 1, top - 8, 12, "一金");
+            DrawString(g, right - 35, top - 8, 12, "￥" + nPrice.ToString("###,###,###円也"));
             top += 5;
             DrawString(g, left + 3, top, 10, "上記の通り領収しました。");
             top += 10;
             // The receipt date is left blank for the month and day to be filled in by hand.
             DrawString(g, left + 3, top, 13, "平成" + nAcountYear + "年　　月　　日");
 
-            top += BILL_TOP1mm;      // ハンコの下
+            top += 20;      // ハンコの下
             DrawString(g, left + 3, top, 10, textBoxAccountant.Text);
             DrawString(g, left + 30, top - 2, 16, GetOfficerName("会計"));
         }
@@ -517,14 +515,14 @@ namespace VELVETIX
                     if(bSpecialPrice)
                     {
                         cell = dr.Cells[6];
-                        string strMonth = (string)cell.FormattedValue;
+                        string strPrice = (string)cell.FormattedValue;
                         // The formatted cell comes from the "C0" currency format of the 特会金額
                         // column. The first character (the currency sign) is dropped and the group
                         // commas are removed, so "¥1,500" becomes 1500. This depends on the sign
                         // being exactly one character.
-                        strMonth = strMonth.Remove(0, 1);
-                        strMonth = strMonth.Replace(",", "");
-                        nSpecialPrice = int.Parse(strMonth);
+                        strPrice = strPrice.Remove(0, 1);
+                        strPrice = strPrice.Replace(",", "");
+                        nSpecialPrice = int.Parse(strPrice);
                     }
                     bp[nBillindex].HouseholdName = householdName;
                     bp[nBillindex].GroupName = sGroupName;
@@ -716,7 +714,7 @@ namespace VELVETIX
                 buf2 = (string)cell.FormattedValue;
             }
 
-            DrawString(g, LEFT_GROUP, TOP_GROUP, TOP_GROUP, buf + "　　班長： " + buf2);
+            DrawString(g, LEFT_GROUP, TOP_GROUP, 12, buf + "　　班長： " + buf2);
 
             // ヘッダの罫線と項目名を描く
             // 上辺横線（太）
@@ -728,22 +726,22 @@ namespace VELVETIX
             DrawSolidLine(g,NOmm,TOP_SHEET,NOmm,TOP_SHEET + HEADER_HEIGHTmm,2);
 
             // 項目
-            DrawString(g, NOmm + 2, HOUSEHOLDmm,TOP_GROUP, "No");
+            DrawString(g, NOmm + 2, TOP_SHEET + 2,12, "No");
             // 縦線
             DrawSolidLine(g,HOUSEHOLDmm,TOP_SHEET,HOUSEHOLDmm,TOP_SHEET + HEADER_HEIGHTmm,1);
-            DrawString(g, HOUSEHOLDmm + 2, HOUSEHOLDmm,TOP_GROUP,"世帯");
+            DrawString(g, HOUSEHOLDmm + 2, TOP_SHEET + 2,12,"世帯");
             // 縦線
             DrawSolidLine(g,ADDRESSmm,TOP_SHEET,ADDRESSmm,TOP_SHEET + HEADER_HEIGHTmm,1);
-            DrawString(g, ADDRESSmm + 2, HOUSEHOLDmm,TOP_GROUP,"住所");
+            DrawString(g, ADDRESSmm + 2, TOP_SHEET + 2,12,"住所");
            // 縦線
             DrawSolidLine(g,VACANTmm,TOP_SHEET,VACANTmm,TOP_SHEET + HEADER_HEIGHTmm,1);
-            DrawString(g,VACANTmm + 2 ,HOUSEHOLDmm,TOP_GROUP,"空き家");
+            DrawString(g,VACANTmm + 2 ,TOP_SHEET + 2,12,"空き家");
            // 縦線
             DrawSolidLine(g,PRICEmm,TOP_SHEET,PRICEmm,TOP_SHEET + HEADER_HEIGHTmm,1);
-            DrawString(g,PRICEmm + 2,HOUSEHOLDmm,TOP_GROUP,"町会費");
+            DrawString(g,PRICEmm + 2,TOP_SHEET + 2,12,"町会費");
             // 縦線
             DrawSolidLine(g,NOTEmm,TOP_SHEET,NOTEmm,TOP_SHEET + HEADER_HEIGHTmm,1);
-            DrawString(g,NOTEmm + 2 ,HOUSEHOLDmm,TOP_GROUP,"備考");
+            DrawString(g,NOTEmm + 2 ,TOP_SHEET + 2,12,"備考");
             // 縦線（太）
              DrawSolidLine(g,RIGHTmm,TOP_SHEET,RIGHTmm,TOP_SHEET + HEADER_HEIGHTmm,2);
         }
