@@ -207,15 +207,15 @@ namespace VELVETIX
             fRet = 0;
             for (i = 0; i < imax; i++)
             {
-                町内会計DataSet.決算歳入Row chitelist = (町内会計DataSet.決算歳入Row)this.町内会計DataSet.決算歳入.Rows[i];
-                町内会計DataSet.歳入項目Row cRow = GetIncomeItemRow(chitelist.科目ID);
+                町内会計DataSet.決算歳入Row cSettleRow = (町内会計DataSet.決算歳入Row)this.町内会計DataSet.決算歳入.Rows[i];
+                町内会計DataSet.歳入項目Row cRow = GetIncomeItemRow(cSettleRow.科目ID);
                 if (cRow != null)
                 {
                     // Only member rows with a nonzero account number count, so group rows never
                     // add themselves.
                     if ((cRow.集計項番 == TotalItem) && (cRow.勘定項番 != 0))
                     {
-                        fRet += chitelist.決算額;
+                        fRet += cSettleRow.決算額;
                     }
                 }
             }
