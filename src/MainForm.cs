@@ -10,44 +10,37 @@ namespace VELVETIX
             InitializeComponent();
         }
 
-        private void buttonBook_Click(object sender, EventArgs e)
+        private static void ShowDialog<T>() where T : Form, new()
         {
-            using (BookDlg dlg = new BookDlg())
+            using (T dlg = new T())
             {
                 dlg.ShowDialog();
             }
+        }
+
+        private void buttonBook_Click(object sender, EventArgs e)
+        {
+            ShowDialog<BookDlg>();
         }
 
         private void buttonIncome_Click(object sender, EventArgs e)
         {
-            using (IncomeAcc dlg = new IncomeAcc())
-            {
-                dlg.ShowDialog();
-            }
+            ShowDialog<IncomeAcc>();
         }
 
         private void buttonOutgo_Click(object sender, EventArgs e)
         {
-            using (OutgoAcc dlg = new OutgoAcc())
-            {
-                dlg.ShowDialog();
-            }
+            ShowDialog<OutgoAcc>();
         }
 
         private void buttonRemain_Click(object sender, EventArgs e)
         {
-            using (RemainDlg dlg = new RemainDlg())
-            {
-                dlg.ShowDialog();
-            }
+            ShowDialog<RemainDlg>();
         }
 
         private void buttonPrintBill_Click(object sender, EventArgs e)
         {
-            using (PrintBillDlg dlg = new PrintBillDlg())
-            {
-                dlg.ShowDialog();
-            }
+            ShowDialog<PrintBillDlg>();
         }
     }
 }
